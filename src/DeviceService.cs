@@ -105,15 +105,14 @@ namespace EngineRoom.Devices
 				this.m_timer.Stop();
 			if(interval > 0)
 			{
-				// Only whole seconds are kept: 2.7 becomes 2 seconds, and 0.5 becomes a zero
-				// interval.
-				this.m_timer.Interval = new TimeSpan(0, 0, 0, (int)interval, 0);
+				this.m_timer.Interval = TimeSpan.FromSeconds(interval);
 				this.m_timer.Start();
 			}
 		}
 
 		private void OnUpdateDeviceInterval(object sender, EventArgs e)
 		{
+			UpdateDevices();
 		}
 		#endregion
 	}
