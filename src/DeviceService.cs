@@ -70,8 +70,7 @@ namespace EngineRoom.Devices
 
 		public override bool OnServiceLoad()
 		{
-			bool success = base.OnServiceLoad();
-			return success;
+			return base.OnServiceLoad();
 		}
 
 		/// <summary>
