@@ -58,7 +58,7 @@ namespace EngineRoom.Devices
 			get { return m_outputData; }
 		}
 
-		#region IPheripheral Members
+		#region IPeripheral Members
 
 		public event EventHandler<DataChangedEventArgs> DataChanged;
 
