@@ -10,7 +10,7 @@ namespace EngineRoom.Devices
 		public DeviceSettings()
 		{
 			AddSetting("CommunicationPort", m_communicationPortSetting, "COM1");
-			AddSetting("UpdateInterval", m_deviceUpdateInterval, "0.0");
+			AddSetting("UpdateInterval", m_updateIntervalSetting, "0.0");
 		}
 
 		public double UpdateInterval
@@ -19,13 +19,13 @@ namespace EngineRoom.Devices
 			{
 				double val = 0;
 				// Text that fails to parse reads as 0, which turns polling off.
-				double.TryParse(Get(m_deviceUpdateInterval), out val);
+				double.TryParse(Get(m_updateIntervalSetting), out val);
 				return val;
 			}
 			set
 			{
 				// Written with the current culture's format, and read back with double.TryParse.
-				Set(m_deviceUpdateInterval, value.ToString());
+				Set(m_updateIntervalSetting, value.ToString());
 			}
 		}
 
@@ -42,6 +42,6 @@ namespace EngineRoom.Devices
 		}
 
 		private static string m_communicationPortSetting = "GeneralSettings.CommPort";
-		private static string m_deviceUpdateInterval = "GeneralSettings.UpdateInterval";
+		private static string m_updateIntervalSetting = "GeneralSettings.UpdateInterval";
 	}
 }
